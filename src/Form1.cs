@@ -393,6 +393,7 @@ namespace SerialTool
             }
             sp.PortName = this.comboBox_com.Text;
             sp.BaudRate = int.Parse(this.comboBox_baud.Text);
+            sp.DataBits = int.Parse(this.comboBox_databit.Text);
             switch (this.comboBox_stopbit.Text)
             {
                 case "1":
@@ -737,7 +738,7 @@ namespace SerialTool
 
         private void checkBox_timer_CheckedChanged(object sender, EventArgs e)
         {
-            if (this.textBox_timer.Text != "")
+            if (this.textBox_timer.Text != "" && this.checkBox_timer.Checked)
             {
                 try
                 {
@@ -747,7 +748,7 @@ namespace SerialTool
                 {
                     MessageBox.Show("请输入有效数字," + ex.Message);
                     this.timer1.Interval = 3000;
-                    this.checkBox_timer.Checked = !this.checkBox_timer.Checked;
+                    this.checkBox_timer.Checked = false;
                 }
             }
             if (this.checkBox_timer.Checked)
@@ -861,7 +862,7 @@ namespace SerialTool
             }
             else
             {
-                this.checkBox_DTR.Checked = !this.checkBox_DTR.Checked;
+                this.checkBox_DTR.Checked = false;
             }
         }
 
@@ -880,7 +881,7 @@ namespace SerialTool
             }
             else
             {
-                this.checkBox_RTS.Checked = !this.checkBox_RTS.Checked;
+                this.checkBox_RTS.Checked = false;
             }
         }
         /// <summary>
