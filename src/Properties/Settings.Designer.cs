@@ -7,6 +7,18 @@ namespace SerialTool.Properties
     {
         private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
 
+        public Settings()
+        {
+            // Mono 保存时把仍为默认值的设置写成空值，保存前把每项都标记为已设置
+            this.SettingsSaving += delegate
+            {
+                foreach (global::System.Configuration.SettingsPropertyValue value in this.PropertyValues)
+                {
+                    value.PropertyValue = value.PropertyValue;
+                }
+            };
+        }
+
         public static Settings Default
         {
             get
