@@ -36,5 +36,18 @@ namespace SerialTool
             this.SelectionBackColor = Color.FromName(HiglightColor.ToString());
             this.Select(this.TextLength, 0);
         }
+
+        /// <summary>
+        /// 查找并选中找到的文本（Mono 的 RichTextBox.Find 找到后不选中）
+        /// </summary>
+        public new int Find(string str, int start, RichTextBoxFinds options)
+        {
+            int index = base.Find(str, start, options);
+            if (index != -1)
+            {
+                this.Select(index, str.Length);
+            }
+            return index;
+        }
     }
 }
