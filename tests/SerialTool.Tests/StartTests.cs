@@ -35,6 +35,11 @@ namespace SerialTool.Tests
             {
                 App.SaveSettings(pty.Near);
                 Properties.Settings.Default.Baud = "9600";
+                Properties.Settings.Default.Databit = "7";
+                Properties.Settings.Default.Parity = "Odd";
+                Properties.Settings.Default.Timer = "500";
+                Properties.Settings.Default.Sendtext = "hi";
+                Properties.Settings.Default.byteint = 50;
                 Properties.Settings.Default.uc_data = "abc\rª\r1b 5b";
                 Properties.Settings.Default.uc_hex = "001";
                 Properties.Settings.Default.Save();
@@ -43,7 +48,10 @@ namespace SerialTool.Tests
                     Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is SplashForm);
                     Assert.Equal("串口工具C#版  V1.9", form.Text);
                     Assert.Equal("关闭串口", app.Get<Button>("button_open").Text);
-                    Assert.Equal("9600", app.Get<ComboBox>("comboBox_baud").Text);
+                    Assert.Equal(pty.Near, app.Get<ComboBox>("comboBox_com").Text);
+                    Assert.Equal(new[] { "9600", "7", "Odd" }, new[] { "comboBox_baud", "comboBox_databit", "comboBox_party" }.Select(c => app.Get<ComboBox>(c).Text));
+                    Assert.Equal(new[] { "500", "hi" }, new[] { "textBox_timer", "textBox_send" }.Select(t => app.Get<TextBox>(t).Text));
+                    Assert.Equal(50, app.Get<NumericUpDown>("numericUpDown_byteint").Value);
                     Uc[] slots = app.Get<Uc[]>("ucarray");
                     Assert.Equal(new[] { "abc", "", "1b 5b", "" }, slots.Take(4).Select(u => u.cmd));
                     Assert.Equal(new[] { false, false, true, false }, slots.Take(4).Select(u => u.hex));
