@@ -349,7 +349,7 @@ namespace SerialTool
                 try
                 {
                     issucc = PortSettings();
-                    sp.Open();
+                    if (issucc) sp.Open();
                 }
                 catch (Exception sb)
                 {

@@ -91,6 +91,12 @@ namespace SerialTool.Tests
             app.Click("button_open");
             Assert.Equal("串口参数设置不能为空", Assert.Single(app.Messages));
             Assert.Equal("打开串口", app.Get<Button>("button_open").Text);
+            Assert.False(app.PortOpen);
+            app.Get<ComboBox>("comboBox_baud").Text = "9600";
+            app.Click("button_open");
+            Assert.Single(app.Messages);
+            Assert.True(app.PortOpen);
+            Assert.Equal("关闭串口", app.Get<Button>("button_open").Text);
         }
 
         [Fact]
