@@ -91,11 +91,12 @@ namespace SerialTool
 
         private void sp_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            lock (ObjectForLock)
+            lock (sp)//一次只让一个线程收一帧；收的时候不占着窗口和帧列表的锁
             {
                 byte[] rdata = new byte[0];
                 while (true)
                 {
+                    if (!sp.IsOpen) break;//等下一块时串口被关掉了，已收到的照样显示
                     int len = sp.BytesToRead;
                     byte[] data = new byte[len];
                     sp.Read(data, 0, len);
@@ -106,28 +107,31 @@ namespace SerialTool
                     Thread.Sleep(byteint);
                 }
                 if (rdata.Length == 0) return;
-                string str;
-                DateTime now = DateTime.Now;
-                datalist.Add(new Data(rdata, now));
-                if (IsHexShow)
+                lock (ObjectForLock)
                 {
-                    str = CVT.ByteToHexStr(rdata);
-                }
-                else
-                {
-                    str = Encoding.Default.GetString(rdata);
-                }
-                if (IsShowTime)
-                {
-                    string time1 = now.ToString("yyyy-MM-dd HH:mm:ss:") + now.Millisecond.ToString().PadLeft(3, '0');
-                    int len = rdata.Length;
-                    SetTextSimple(time1, len.ToString(), str);
-                    SaveLog(now.ToString("yyyy-MM-dd HH:mm:ss:") + now.Millisecond.ToString().PadLeft(3, '0')+"len:"+rdata.Length+str+ "\r\n");
-                }
-                else
-                {
-                    SetText(str);
-                    SaveLog(str);
+                    string str;
+                    DateTime now = DateTime.Now;
+                    datalist.Add(new Data(rdata, now));
+                    if (IsHexShow)
+                    {
+                        str = CVT.ByteToHexStr(rdata);
+                    }
+                    else
+                    {
+                        str = Encoding.Default.GetString(rdata);
+                    }
+                    if (IsShowTime)
+                    {
+                        string time1 = now.ToString("yyyy-MM-dd HH:mm:ss:") + now.Millisecond.ToString().PadLeft(3, '0');
+                        int len = rdata.Length;
+                        SetTextSimple(time1, len.ToString(), str);
+                        SaveLog(now.ToString("yyyy-MM-dd HH:mm:ss:") + now.Millisecond.ToString().PadLeft(3, '0')+"len:"+rdata.Length+str+ "\r\n");
+                    }
+                    else
+                    {
+                        SetText(str);
+                        SaveLog(str);
+                    }
                 }
             }
         }
@@ -835,15 +839,22 @@ namespace SerialTool
                 MessageBox.Show(this.textBox_filename.Text + "文件已不存在，请重新选择");
                 return;
             }
-            using (FileStream fs = new FileStream(this.textBox_filename.Text, FileMode.Open, FileAccess.Read, FileShare.Read))
+            try
             {
-                byte[] buffer = new byte[100];
-                int n = 1;
-                while (n != 0)
+                using (FileStream fs = new FileStream(this.textBox_filename.Text, FileMode.Open, FileAccess.Read, FileShare.Read))
                 {
-                    n = fs.Read(buffer, 0, buffer.Length);
-                    sp.Write(buffer, 0, n);
+                    byte[] buffer = new byte[100];
+                    int n = 1;
+                    while (n != 0)
+                    {
+                        n = fs.Read(buffer, 0, buffer.Length);
+                        sp.Write(buffer, 0, n);
+                    }
                 }
+            }
+            catch (Exception sb)
+            {
+                MessageBox.Show("发送错误:" + sb.Message);
             }
         }
 

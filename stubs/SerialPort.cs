@@ -1,7 +1,8 @@
 // 串口的替身（stand-in）：Linux/Mono 下代替 System.IO.Ports.SerialPort，只在非 Windows 构建时编进程序。
 // Mono 自带的 SerialPort 打不开 pty，也从不触发 DataReceived。这里通过 libc 读写一个终端设备
 // （如 socat 建立的 pty 链接 /tmp/ttyV0）：读线程把收到的字节放进缓冲区，并像 .NET 一样在线程池线程上
-// 触发 DataReceived。线路参数只作为数值保存（pty 没有波特率），CTS、DSR、CD 读出为 false（pty 没有这些线）。
+// 触发 DataReceived；写不出去超过 WriteTimeout 时抛出 TimeoutException。
+// 线路参数只作为数值保存（pty 没有波特率），CTS、DSR、CD 读出为 false（pty 没有这些线）。
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Text;
@@ -17,8 +18,8 @@ namespace System.IO.Ports
 
     public class SerialPort
     {
-        private const int O_RDWR = 2, O_NOCTTY = 0x100, O_NONBLOCK = 0x800, F_SETFL = 4, ENOENT = 2, EACCES = 13;
-        private const short POLLIN = 1;
+        private const int O_RDWR = 2, O_NOCTTY = 0x100, O_NONBLOCK = 0x800, ENOENT = 2, EAGAIN = 11, EACCES = 13;
+        private const short POLLIN = 1, POLLOUT = 4;
 
         [StructLayout(LayoutKind.Sequential)]
         private struct PollFd
@@ -30,8 +31,6 @@ namespace System.IO.Ports
 
         [DllImport("libc", SetLastError = true)]
         private static extern int open(string path, int flags);
-        [DllImport("libc", SetLastError = true)]
-        private static extern int fcntl(int fd, int cmd, int arg);
         [DllImport("libc", SetLastError = true)]
         private static extern int poll(ref PollFd fds, IntPtr nfds, int timeout);
         [DllImport("libc", SetLastError = true)]
@@ -52,6 +51,7 @@ namespace System.IO.Ports
             BaudRate = 9600;
             DataBits = 8;
             StopBits = StopBits.One;
+            WriteTimeout = -1;
         }
 
         public string PortName { get; set; }
@@ -98,7 +98,6 @@ namespace System.IO.Ports
                 }
                 throw new IOException(errno == ENOENT ? "The port '" + PortName + "' does not exist." : "The port '" + PortName + "' cannot be opened, errno " + errno + ".");
             }
-            fcntl(handle, F_SETFL, 0);
             fd = handle;
             reader = new Thread(ReadLoop);
             reader.IsBackground = true;
@@ -123,6 +122,10 @@ namespace System.IO.Ports
         {
             get
             {
+                if (!IsOpen)
+                {
+                    throw new InvalidOperationException("The port is closed.");
+                }
                 lock (buffer)
                 {
                     return buffer.Count;
@@ -132,6 +135,10 @@ namespace System.IO.Ports
 
         public int Read(byte[] data, int offset, int count)
         {
+            if (!IsOpen)
+            {
+                throw new InvalidOperationException("The port is closed.");
+            }
             lock (buffer)
             {
                 int n = Math.Min(count, buffer.Count);
@@ -147,14 +154,27 @@ namespace System.IO.Ports
             {
                 throw new InvalidOperationException("The port is closed.");
             }
+            PollFd pfd = new PollFd();
+            pfd.fd = fd;
+            pfd.events = POLLOUT;
             while (count > 0)
             {
                 byte[] rest = new byte[count];
                 Array.Copy(data, offset, rest, 0, count);
                 int n = (int)write(fd, rest, (IntPtr)count);
+                int errno = Marshal.GetLastWin32Error();
+                if (n < 0 && errno == EAGAIN)
+                {
+                    //对端不收时等它腾出地方，最多等 WriteTimeout 毫秒（-1 为一直等）
+                    if (poll(ref pfd, (IntPtr)1, WriteTimeout) <= 0)
+                    {
+                        throw new TimeoutException("The write timed out.");
+                    }
+                    continue;
+                }
                 if (n < 0)
                 {
-                    throw new IOException("Write to the port '" + PortName + "' failed, errno " + Marshal.GetLastWin32Error() + ".");
+                    throw new IOException("Write to the port '" + PortName + "' failed, errno " + errno + ".");
                 }
                 offset += n;
                 count -= n;

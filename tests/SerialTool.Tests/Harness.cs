@@ -26,6 +26,10 @@ namespace SerialTool.Tests
         private readonly FileStream writer;
         private readonly List<byte> received = new List<byte>();
         public readonly string Near;
+        /// <summary>
+        /// 为 true 时另一端不再收（收完手上这一块后）
+        /// </summary>
+        public volatile bool Paused;
 
         public PtyPair()
         {
@@ -45,6 +49,7 @@ namespace SerialTool.Tests
                     while ((n = reader.Read(buffer, 0, buffer.Length)) > 0)
                     {
                         lock (received) received.AddRange(buffer.Take(n));
+                        while (Paused) Thread.Sleep(10);
                     }
                 }
                 catch (IOException)

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Diagnostics;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
@@ -117,7 +118,11 @@ namespace SerialTool.Tests
             App.Pump(700);
             pty.Write("ef");
             Assert.True(App.WaitUntil(() => Box.Text == "abcdef"));
-            Assert.Equal(new[] { "abcd", "ef" }, app.Get<System.Collections.Generic.List<Data>>("datalist").Select(d => System.Text.Encoding.ASCII.GetString(d.data)));
+            pty.Write("gh");
+            App.Pump(100);
+            app.Click("button_open");
+            Assert.True(App.WaitUntil(() => Box.Text == "abcdefgh"));
+            Assert.Equal(new[] { "abcd", "ef", "gh" }, app.Get<System.Collections.Generic.List<Data>>("datalist").Select(d => System.Text.Encoding.ASCII.GetString(d.data)));
         }
 
         [Fact]
@@ -225,8 +230,17 @@ namespace SerialTool.Tests
         }
 
         [Fact]
-        public void SendFileSaysWhenThereIsNoFileOrPort()
+        public void SendFileSaysWhenThereIsNoFileOrPortOrTheDeviceTakesNothing()
         {
+            string path = Path.GetTempFileName();
+            File.WriteAllText(path, new string('f', 1000000));
+            app.Get<TextBox>("textBox_filename").Text = path;
+            pty.Paused = true;
+            app.Click("button_sendfile");
+            Assert.Equal("发送错误:The write timed out.", Assert.Single(app.Messages));
+            File.Delete(path);
+            app.Messages.Clear();
+            app.Get<TextBox>("textBox_filename").Text = "";
             app.Click("button_sendfile");
             app.Get<TextBox>("textBox_filename").Text = "/tmp/serialtool-gone.txt";
             app.Click("button_sendfile");
@@ -263,6 +277,20 @@ namespace SerialTool.Tests
             Assert.Empty(app.Get<System.Collections.Generic.List<Data>>("datalist"));
             Assert.Equal("S:0", Status("toolStripStatusLabel_S"));
             Assert.Equal("R:0", Status("toolStripStatusLabel_R"));
+            System.Threading.Thread stream = new System.Threading.Thread(() =>
+            {
+                for (int i = 0; i < 600; i++)
+                {
+                    pty.Write("x");
+                    System.Threading.Thread.Sleep(5);
+                }
+            });
+            stream.Start();
+            App.Pump(300);
+            Stopwatch watch = Stopwatch.StartNew();
+            app.Click("button_clear");
+            Assert.True(watch.ElapsedMilliseconds < 1000, "清空 waited " + watch.ElapsedMilliseconds + " ms for the frame");
+            stream.Join();
         }
 
         [Fact]
