@@ -104,6 +104,7 @@ namespace SerialTool
                     rdata = CVT.ByteAdd(rdata, data);
                     R += data.Length;
                     SetstatusText(string.Format("R:{0}", R.ToString().PadRight(10)));
+                    if (rdata.Length >= sp.ReadBufferSize) break;//数据不停地来时，收满一个读缓冲区就先显示这一帧
                     Thread.Sleep(byteint);
                 }
                 if (rdata.Length == 0) return;

@@ -52,6 +52,7 @@ namespace System.IO.Ports
             DataBits = 8;
             StopBits = StopBits.One;
             WriteTimeout = -1;
+            ReadBufferSize = 4096;
         }
 
         public string PortName { get; set; }
@@ -62,6 +63,7 @@ namespace System.IO.Ports
         public Handshake Handshake { get; set; }
         public int ReadTimeout { get; set; }
         public int WriteTimeout { get; set; }
+        public int ReadBufferSize { get; set; }
         public byte ParityReplace { get; set; }
         public bool DtrEnable { get; set; }
         public bool RtsEnable { get; set; }

@@ -123,6 +123,18 @@ namespace SerialTool.Tests
             app.Click("button_open");
             Assert.True(App.WaitUntil(() => Box.Text == "abcdefgh"));
             Assert.Equal(new[] { "abcd", "ef", "gh" }, app.Get<System.Collections.Generic.List<Data>>("datalist").Select(d => System.Text.Encoding.ASCII.GetString(d.data)));
+            app.Click("button_open");
+            System.Threading.Thread stream = new System.Threading.Thread(() =>
+            {
+                for (int i = 0; i < 300; i++)
+                {
+                    pty.Write(new string('x', 64));
+                    System.Threading.Thread.Sleep(10);
+                }
+            });
+            stream.Start();
+            Assert.True(App.WaitUntil(() => Box.Text.Length > 8 && stream.IsAlive), "a stream without pauses was not shown while it lasted");
+            stream.Join();
         }
 
         [Fact]
