@@ -19,5 +19,5 @@ namespace SerialTool
 
     public delegate void SetTextCallBack(string text);
 
-    public delegate void SetTextSimpleCallBack(string col, string len, string text);
+    public delegate void SetTextSimpleCallBack(string time, string len, string text);
 }

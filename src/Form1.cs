@@ -940,20 +940,20 @@ namespace SerialTool
         /// <summary>
         /// 简单显示，几个指定颜色
         /// </summary>
-        /// <param name="col"></param>
+        /// <param name="time"></param>
         /// <param name="len"></param>
         /// <param name="text"></param>
-        private void SetTextSimple(string col,string len, string text)
+        private void SetTextSimple(string time,string len, string text)
         {
             if (richTextBox1.InvokeRequired)
             {
                 SetTextSimpleCallBack stcb = new SetTextSimpleCallBack(SetTextSimple);
-                richTextBox1.BeginInvoke(stcb, new object[] { col,len, text });
+                richTextBox1.BeginInvoke(stcb, new object[] { time,len, text });
             }
             else
             {
                 richTextBox1.AppendTextAsRtf("<", richTextBox1.Font, RtfColor.Maroon);
-                richTextBox1.AppendTextAsRtf(string.Format("Time:{0} ", col), richTextBox1.Font, RtfColor.Lime);
+                richTextBox1.AppendTextAsRtf(string.Format("Time:{0} ", time), richTextBox1.Font, RtfColor.Lime);
                 richTextBox1.AppendTextAsRtf(string.Format("Len:{0}", len.PadLeft(4, '0')), richTextBox1.Font, RtfColor.Aqua);
                 richTextBox1.AppendTextAsRtf(">", richTextBox1.Font, RtfColor.Maroon);
                 richTextBox1.AppendTextAsRtf(":", richTextBox1.Font, RtfColor.Red);
