@@ -124,8 +124,7 @@ namespace SerialTool
                     if (IsShowTime)
                     {
                         string time1 = now.ToString("yyyy-MM-dd HH:mm:ss:") + now.Millisecond.ToString().PadLeft(3, '0');
-                        int len = rdata.Length;
-                        SetTextSimple(time1, len.ToString(), str);
+                        SetTextSimple(time1, rdata.Length.ToString(), str);
                         SaveLog(now.ToString("yyyy-MM-dd HH:mm:ss:") + now.Millisecond.ToString().PadLeft(3, '0')+"len:"+rdata.Length+str+ "\r\n");
                     }
                     else
@@ -790,7 +789,7 @@ namespace SerialTool
             {
                 sp.Write(by_send, 0, by_send.Length);
 
-                S += (long)by_send.Length;
+                S += by_send.Length;
                 this.toolStripStatusLabel_S.Text = string.Format("S:{0}", S.ToString().PadRight(10));
             }
             catch (Exception)
@@ -811,7 +810,7 @@ namespace SerialTool
                 this.panel_right.Visible = false;
                 this.button_ex.Text = "扩展";
             }
-            this.slipUC2.pictureBox1_Click((object)sender, new EventArgs());//修正控件显示
+            this.slipUC2.pictureBox1_Click(sender, new EventArgs());//修正控件显示
         }
 
         private void button_openfile_Click(object sender, EventArgs e)
@@ -1211,7 +1210,7 @@ namespace SerialTool
             全屏ToolStripMenuItem.Enabled = false;
             this.panel_bottom.Visible = false;
             this.WindowState = FormWindowState.Maximized;
-            this.slipUC1.pictureBox1_Click((object)sender, new EventArgs());
+            this.slipUC1.pictureBox1_Click(sender, new EventArgs());
         }
 
         private void 退出全屏ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1220,7 +1219,7 @@ namespace SerialTool
             全屏ToolStripMenuItem.Enabled = true;
             this.panel_bottom.Visible = true;
             this.WindowState = FormWindowState.Normal;
-            this.slipUC1.pictureBox1_Click((object)sender, new EventArgs());
+            this.slipUC1.pictureBox1_Click(sender, new EventArgs());
         }
 
         private void button_maxshow_Click(object sender, EventArgs e)
